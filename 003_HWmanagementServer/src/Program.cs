@@ -1,0 +1,33 @@
+using System;
+using System.ServiceModel;
+
+namespace HWmanagementServer
+{
+    class Program
+    {
+        public static Logger log;
+        
+        static void Main(string[] args)
+        {
+            log = new Logger();
+            Console.WriteLine("Service init...");
+            log.LogToFile("Server side init.");
+            Uri baseaddress = new Uri("http://localhost:8732/Design_Time_Addresses/hazi");
+            using (ServiceHost host = new ServiceHost(typeof(Manager), baseaddress))
+            {
+                host.AddServiceEndpoint(typeof(HWmanagementServer.Manager), new WSHttpBinding(), "Manager");
+                System.ServiceModel.Description.ServiceMetadataBehavior metadataBehavior = new System.ServiceModel.Description.ServiceMetadataBehavior();
+                metadataBehavior.HttpGetEnabled = true;
+                metadataBehavior.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15;
+                host.Description.Behaviors.Add(metadataBehavior);
+                host.Open();
+
+                log.LogToFile("Server side init done. Service up and running.");
+
+                Console.WriteLine("Service initialized! \nService is running...");
+                Console.ReadKey();
+                log.LogToFile("Server side service shutting down.");
+            }
+        }
+    }
+}
