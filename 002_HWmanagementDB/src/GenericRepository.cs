@@ -5,6 +5,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Data.Objects;
 using System.Data.Entity;
+using EntityState = System.Data.EntityState;
 
 namespace HWmanagementDB
 {
@@ -34,7 +35,7 @@ namespace HWmanagementDB
         public virtual IEnumerable<TEntity> Get(
             Expression<Func<TEntity, bool>> filter = null,
             Func<IQueryable<TEntity>, IOrderedQueryable<TEntity>> order = null,
-            string properties = "")
+            string includeProperties = "")
         {
             try
             {
@@ -45,9 +46,9 @@ namespace HWmanagementDB
                     query = query.Where(filter);
                 }
 
-                // properties is a comma-separated list of navigation paths; empty segments are
+                // includeProperties is a comma-separated list of navigation paths; empty segments are
                 // dropped, so "" or "A,,B" includes nothing or just A and B.
-                foreach (var includeProperty in properties.Split
+                foreach (var includeProperty in includeProperties.Split
                     (new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     query = query.Include(includeProperty);

@@ -1,3 +1,22 @@
+using System.Data.Objects.DataClasses;
+using System.Data.Metadata.Edm;
+
+[assembly: EdmSchema]
+[assembly: EdmRelationship("HWorkModel", "FK_COURSE_SUBJECT", "SUBJECT", RelationshipMultiplicity.One, typeof(HWmanagementDB.SUBJECT), "COURSE", RelationshipMultiplicity.Many, typeof(HWmanagementDB.COURSE), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_GROUP_COURSE", "COURSE", RelationshipMultiplicity.One, typeof(HWmanagementDB.COURSE), "GROUP", RelationshipMultiplicity.Many, typeof(HWmanagementDB.GROUP), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_HOMEWORK_FILE", "FILE", RelationshipMultiplicity.ZeroOrOne, typeof(HWmanagementDB.FILE), "HOMEWORK", RelationshipMultiplicity.Many, typeof(HWmanagementDB.HOMEWORK), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_HOMEWORKDONE_FILE", "FILE", RelationshipMultiplicity.One, typeof(HWmanagementDB.FILE), "HOMEWORKDONE", RelationshipMultiplicity.Many, typeof(HWmanagementDB.HOMEWORKDONE), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_HOMEWORKDONE_HOMEWORK", "HOMEWORK", RelationshipMultiplicity.One, typeof(HWmanagementDB.HOMEWORK), "HOMEWORKDONE", RelationshipMultiplicity.Many, typeof(HWmanagementDB.HOMEWORKDONE), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_HOMEWORKDONE_USER", "USER", RelationshipMultiplicity.One, typeof(HWmanagementDB.USER), "HOMEWORKDONE", RelationshipMultiplicity.Many, typeof(HWmanagementDB.HOMEWORKDONE), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_LOG_USER", "USER", RelationshipMultiplicity.One, typeof(HWmanagementDB.USER), "LOG", RelationshipMultiplicity.Many, typeof(HWmanagementDB.LOG), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_MESSAGE_USER", "USER", RelationshipMultiplicity.One, typeof(HWmanagementDB.USER), "MESSAGE", RelationshipMultiplicity.Many, typeof(HWmanagementDB.MESSAGE), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_MESSAGE_USER1", "USER", RelationshipMultiplicity.One, typeof(HWmanagementDB.USER), "MESSAGE", RelationshipMultiplicity.Many, typeof(HWmanagementDB.MESSAGE), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_RESULT_HOMEWORK", "HOMEWORK", RelationshipMultiplicity.One, typeof(HWmanagementDB.HOMEWORK), "RESULT", RelationshipMultiplicity.Many, typeof(HWmanagementDB.RESULT), true)]
+[assembly: EdmRelationship("HWorkModel", "FK_RESULT_USER", "USER", RelationshipMultiplicity.One, typeof(HWmanagementDB.USER), "RESULT", RelationshipMultiplicity.Many, typeof(HWmanagementDB.RESULT), true)]
+[assembly: EdmRelationship("HWorkModel", "USERonGROUP", "GROUP", RelationshipMultiplicity.Many, typeof(HWmanagementDB.GROUP), "USER", RelationshipMultiplicity.Many, typeof(HWmanagementDB.USER))]
+[assembly: EdmRelationship("HWorkModel", "USERonSUBJECT", "SUBJECT", RelationshipMultiplicity.Many, typeof(HWmanagementDB.SUBJECT), "USER", RelationshipMultiplicity.Many, typeof(HWmanagementDB.USER))]
+[assembly: EdmRelationship("HWorkModel", "GROUPonHOMEWORK", "GROUP", RelationshipMultiplicity.Many, typeof(HWmanagementDB.GROUP), "HOMEWORK", RelationshipMultiplicity.Many, typeof(HWmanagementDB.HOMEWORK))]
+
 namespace HWmanagementDB
 {
     using System;

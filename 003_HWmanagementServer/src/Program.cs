@@ -15,10 +15,9 @@ namespace HWmanagementServer
             Uri baseaddress = new Uri("http://localhost:8732/Design_Time_Addresses/hazi");
             using (ServiceHost host = new ServiceHost(typeof(Manager), baseaddress))
             {
-                host.AddServiceEndpoint(typeof(HWmanagementServer.Manager), new WSHttpBinding(), "Manager");
+                host.AddServiceEndpoint(typeof(HWmanagementServer.Manager), new WSHttpBinding(SecurityMode.None), "Manager");
                 System.ServiceModel.Description.ServiceMetadataBehavior metadataBehavior = new System.ServiceModel.Description.ServiceMetadataBehavior();
                 metadataBehavior.HttpGetEnabled = true;
-                metadataBehavior.MetadataExporter.PolicyVersion = System.ServiceModel.Description.PolicyVersion.Policy15;
                 host.Description.Behaviors.Add(metadataBehavior);
                 host.Open();
 
