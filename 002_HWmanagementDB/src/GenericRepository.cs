@@ -113,9 +113,11 @@ namespace HWmanagementDB
         public virtual void Update(TEntity entity)
         {
             // Attach marks the entity Unchanged; the state entry is then forced to Modified so
-            // SaveChanges writes every property.
-            dbSet.Attach(entity);
+            // SaveChanges writes every property. An entity this context already tracks is not
+            // attached again, since Attach throws for one that is no longer Unchanged.
             ObjectStateEntry ose;
+            if (!context.ObjectStateManager.TryGetObjectStateEntry(entity, out ose))
+                dbSet.Attach(entity);
             context.ObjectStateManager.TryGetObjectStateEntry(entity, out ose);
             ose.ChangeState(EntityState.Modified);
         }

@@ -166,9 +166,7 @@ namespace HWmanagementServer
 
                     res.id = freeResId;
                     repo.ResultRepository.Insert(ResultModel.toDBTable(res));
-                    // The log entry is always recorded under the fixed user "OKTATO", not under
-                    // res.userid.
-                    Program.log.LogDatabase("OKTATO", "A new result was added to homework with id " + res.homeworkid + " for user " + res.userid);
+                    Program.log.LogDatabase(res.userid, "A new result was added to homework with id " + res.homeworkid + " for user " + res.userid);
                 }
             }
             catch
