@@ -1,0 +1,14 @@
+namespace HWmanagementClient.Codes
+{
+    public static class Helpers
+    {
+        /// <summary>
+        /// The user that the service returns for the code; the result replaces um.
+        /// </summary>
+        public static HWManager.UserModel GetLoggedinUser(HWManager.UserModel um, string neptun)
+        {
+            um = new HWManager.ManagerClient().GetLoggedInUser(neptun);
+            return um;
+        }
+    }
+}
