@@ -22,6 +22,10 @@ namespace HWmanagement.Tests
         // transaction on the opening thread, which SQLite connections opened there would enlist in.
         static SiteTestBase()
         {
+            // HttpUtility.HtmlEncode would otherwise read System.Web's configuration for its encoder,
+            // and on Mono that swaps the test process's configuration (endpoint, connection string)
+            // for System.Web's.
+            System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
             var serviceHost = new ServiceHost(typeof(Manager), new Uri("http://127.0.0.1:8739/hwtest"));
             serviceHost.AddServiceEndpoint(typeof(Manager), new WSHttpBinding(SecurityMode.None), "Manager");
             var thread = new Thread(serviceHost.Open);
