@@ -36,5 +36,16 @@ namespace HWmanagement.Tests
             Assert.True(manager.LoggingInUser(new HWmanagementServer.UserModel { Neptun = "NEW1", Password = "SECRET" }));
             Assert.Equal("2012/13/1", Assert.Single(manager.getCourses("SUB1")).semester);
         }
+
+        [Fact]
+        public void GenerateDB_FillsUsersSubjectsTeachersAndCourses()
+        {
+            Assert.True((bool)((JsonResult)SignedIn(new HomeController(), null).GenerateDB()).Data);
+
+            Assert.Equal(300, manager.getAllUser().Count);
+            Assert.Equal(150, manager.getAllSubjects().Count);
+            Assert.Equal("TEA149", Assert.Single(manager.getTeachers("SUB149")).Neptun);
+            Assert.Equal(new[] { "2011/12/2", "2012/13/1" }, manager.getCourses("SUB000").Select(c => c.semester));
+        }
     }
 }
