@@ -18,8 +18,6 @@ namespace HWmanagement.Tests
     {
         private static readonly ServiceHost host;
 
-        // Opened on a thread of its own that then ends: on Mono, opening the host leaves an ambient
-        // transaction on the opening thread, which SQLite connections opened there would enlist in.
         static SiteTestBase()
         {
             // HttpUtility.HtmlEncode would otherwise read System.Web's configuration for its encoder,
@@ -28,6 +26,8 @@ namespace HWmanagement.Tests
             System.Web.Util.HttpEncoder.Current = System.Web.Util.HttpEncoder.Default;
             var serviceHost = new ServiceHost(typeof(Manager), new Uri("http://127.0.0.1:8739/hwtest"));
             serviceHost.AddServiceEndpoint(typeof(Manager), new WSHttpBinding(SecurityMode.None), "Manager");
+            // Opened on a thread of its own that then ends: on Mono, opening the host leaves an ambient
+            // transaction on the opening thread, which SQLite connections opened there would enlist in.
             var thread = new Thread(serviceHost.Open);
             thread.Start();
             thread.Join();
