@@ -20,6 +20,7 @@ namespace HWmanagementServer
         }
         public static void AddCourse(string subj, string sem)
         {
+            lock (Program.idLock)
             using (HWmanagementDB.Repository repo = new HWmanagementDB.Repository())
             {
                 int id;

@@ -42,6 +42,7 @@ namespace HWmanagementServer
         {
             try
             {
+                lock (Program.idLock)
                 using (HWmanagementDB.Repository repo = new HWmanagementDB.Repository())
                 {
                     repo.LogRepository.Insert(new HWmanagementDB.LOG() { ID = lastid + 1, USERID = Neptun,DATE=DateTime.Now,ACTION=Action });

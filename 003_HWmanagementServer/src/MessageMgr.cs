@@ -11,6 +11,7 @@ namespace HWmanagementServer
         {
             try
             {
+                lock (Program.idLock)
                 using (Repository rep = new Repository())
                 {
                     int msgID;

@@ -6,6 +6,8 @@ namespace HWmanagementServer
     class Program
     {
         public static Logger log;
+        // Ids are picked as the highest one plus one: whoever picks one holds this lock until the row is saved.
+        public static readonly object idLock = new object();
         
         static void Main(string[] args)
         {

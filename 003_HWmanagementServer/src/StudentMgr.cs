@@ -77,6 +77,7 @@ namespace HWmanagementServer
         {
             try
             {
+                lock (Program.idLock)
                 using (Repository repo = new Repository())
                 {
                     //a hallgato mar bekuldte ezt a feladatot
@@ -101,7 +102,7 @@ namespace HWmanagementServer
                     try
                     {
                         // The next solution ID is the highest existing ID plus one across all
-                        // users; two concurrent uploads can compute the same ID.
+                        // users; Program.idLock keeps two concurrent uploads from computing the same ID.
                         IEnumerator<HOMEWORKDONE> dones = repo.HomeworkdoneRepository.Get(null, u => u.OrderByDescending(u2 => u2.ID)).GetEnumerator();
                         dones.MoveNext();
                         max_id = dones.Current.ID + 1;

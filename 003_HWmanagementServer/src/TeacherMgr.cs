@@ -59,6 +59,7 @@ namespace HWmanagementServer
         public static void postNewHomework(HomeworkModel hw, FileModel file)
         {
             try{
+                lock (Program.idLock)
                 using (Repository repo = new Repository())
                 {
                     int freeFileId = 0;
@@ -147,6 +148,7 @@ namespace HWmanagementServer
         {
             try
             {
+                lock (Program.idLock)
                 using (Repository repo = new Repository())
                 {
                     int freeResId = 0;

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using HWmanagementServer;
 using Xunit;
 
@@ -8,7 +9,7 @@ namespace HWmanagement.Tests
     public class HomeworkTests : ServiceTestBase
     {
         [Fact]
-        public void PostNewHomework_FillsIdsOnePastTheHighest_AndCreatesItsGroup()
+        public async Task PostNewHomework_FillsIdsOnePastTheHighest_AndCreatesItsGroup()
         {
             AddSubjectWithCourse();
 
@@ -21,6 +22,10 @@ namespace HWmanagement.Tests
             Assert.Equal(2, manager.getGroupOnHw(second.id));
             Assert.Equal(new[] { "HW1", "HW2" }, manager.getTeacherHomeworks("TEA1", 1).Select(h => h.title).OrderBy(t => t));
             Assert.Empty(manager.getTeacherHomeworks("TEA1", 2));
+
+            // Homeworks posted at the same time each get their own ids and group.
+            await Task.WhenAll(Enumerable.Range(3, 6).Select(i => Task.Run(() => PostHomework("HW" + i))));
+            Assert.Equal(8, manager.getTeacherHomeworks("TEA1", 1).Select(h => manager.getGroupOnHw(h.id)).Distinct().Count());
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using HWmanagementServer;
 using Xunit;
 
@@ -23,7 +24,7 @@ namespace HWmanagement.Tests
         }
 
         [Fact]
-        public void PostHomework_CountsVersionsPerUser_GetFilesNewestFirstOrOnlyLast()
+        public async Task PostHomework_CountsVersionsPerUser_GetFilesNewestFirstOrOnlyLast()
         {
             AddSubjectWithCourse();
             AddUser("STU2", 2);
@@ -37,6 +38,10 @@ namespace HWmanagement.Tests
             FileModel last = Assert.Single(manager.getFiles(hw.id, "STU1", true));
             Assert.Equal("v2.zip", manager.getFileName(last.id));
             Assert.Equal(new[] { "other.zip" }, manager.getFiles(hw.id, "STU2", false).Select(f => f.name));
+
+            // Uploads at the same time each get their own solution and file id.
+            await Task.WhenAll(Enumerable.Range(3, 6).Select(i => Task.Run(() => manager.PostHomework(hw.id, "STU2", new FileModel { name = "p" + i + ".zip" }))));
+            Assert.Equal(7, manager.getFiles(hw.id, "STU2", false).Select(f => f.id).Distinct().Count());
         }
     }
 }
