@@ -107,7 +107,7 @@ namespace HWmanagementServer
 
         // STUDENT SERVICE
 
-        public static List<UserModel> getStudentsOnSubject(int subjId)
+        public static List<UserModel> getStudentsOnSubject(string subjId)
         {
             return StudentMgr.getStudentsOnSubject(subjId);
         }

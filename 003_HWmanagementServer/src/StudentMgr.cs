@@ -14,7 +14,7 @@ namespace HWmanagementServer
     /// </summary>
     public class StudentMgr : PersonMgr
     {
-        public static List<UserModel> getStudentsOnSubject(int subjId)
+        public static List<UserModel> getStudentsOnSubject(string subjId)
         {
             try
             {

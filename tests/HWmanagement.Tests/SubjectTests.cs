@@ -19,7 +19,7 @@ namespace HWmanagement.Tests
         }
 
         [Fact]
-        public void GetTeachers_ReturnsOnlyRankOneUsersOfTheSubject()
+        public void GetTeachersAndStudents_ReturnOnlyTheirRankOfTheSubject()
         {
             AddSubjectWithCourse();
             AddUser("TEA2", 1);
@@ -27,6 +27,7 @@ namespace HWmanagement.Tests
             manager.addTeacher("STU1", "SUB1");
 
             Assert.Equal(new[] { "TEA1" }, manager.getTeachers("SUB1").Select(u => u.Neptun));
+            Assert.Equal(new[] { "STU1" }, HWmanagementServer.Manager.getStudentsOnSubject("SUB1").Select(u => u.Neptun));
         }
     }
 }
