@@ -91,9 +91,9 @@ namespace HWmanagementDB
 
         public virtual void Delete(object id)
         {
-            // GetByID returns null for an unknown id, and that null is passed on to
-            // Delete(TEntity).
-            Delete(GetByID(id));
+            // GetByID returns null for an unknown id; there is then nothing to delete.
+            TEntity entity = GetByID(id);
+            if (entity != null) Delete(entity);
         }
 
         public virtual void Delete(TEntity entity)

@@ -151,9 +151,15 @@ namespace HWmanagementDB
         public void Dispose()
         {
             // Dispose saves before disposing, so disposing writes any pending inserts, updates and
-            // deletes; if SaveChanges throws, hw.Dispose is not reached.
-            hw.SaveChanges();
-            hw.Dispose();
+            // deletes; the context is disposed also when SaveChanges throws.
+            try
+            {
+                hw.SaveChanges();
+            }
+            finally
+            {
+                hw.Dispose();
+            }
         }
     }
 }
