@@ -21,9 +21,18 @@ namespace HWmanagement.Tests
         }
 
         [Fact]
-        public void Admin_CreatesUserSubjectAndCourse_UpperCasingCodeAndPassword()
+        public void Admin_CreatesUserSubjectAndCourse_UpperCasingCodeAndPassword_OnlyForATeacher()
         {
-            var home = SignedIn(new HomeController(), null);
+            AddUser("TEA1", 1);
+            AddUser("STU1", 2);
+            foreach (string notTeacher in new[] { null, "STU1" })
+            {
+                var denied = SignedIn(new HomeController(), notTeacher);
+                denied.Admin(new AdminModel { User = new ClientUser { Name = "Evil", Email = "e@x", Neptun = "evil", Password = "pw", Rank = 1 } });
+                Assert.False(denied.ViewBag.Created);
+            }
+            Assert.Equal(2, manager.getAllUser().Count);
+            var home = SignedIn(new HomeController(), "TEA1");
 
             home.Admin(new AdminModel { User = new ClientUser { Name = "New", Email = "n@x", Neptun = "new1", Password = "secret", Rank = 2 } });
             Assert.True(home.ViewBag.Created);
@@ -38,11 +47,15 @@ namespace HWmanagement.Tests
         }
 
         [Fact]
-        public void GenerateDB_FillsUsersSubjectsTeachersAndCourses()
+        public void GenerateDB_FillsUsersSubjectsTeachersAndCourses_OnlyForATeacher()
         {
-            Assert.True((bool)((JsonResult)SignedIn(new HomeController(), null).GenerateDB()).Data);
+            AddUser("ADMIN1", 1);
+            Assert.False((bool)((JsonResult)SignedIn(new HomeController(), null).GenerateDB()).Data);
+            Assert.Single(manager.getAllUser());
 
-            Assert.Equal(300, manager.getAllUser().Count);
+            Assert.True((bool)((JsonResult)SignedIn(new HomeController(), "ADMIN1").GenerateDB()).Data);
+
+            Assert.Equal(301, manager.getAllUser().Count);
             Assert.Equal(150, manager.getAllSubjects().Count);
             Assert.Equal("TEA149", Assert.Single(manager.getTeachers("SUB149")).Neptun);
             Assert.Equal(new[] { "2011/12/2", "2012/13/1" }, manager.getCourses("SUB000").Select(c => c.semester));

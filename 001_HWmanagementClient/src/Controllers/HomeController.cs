@@ -79,11 +79,16 @@ namespace HWmanagementClient.Controllers
         {
             ManagerClient wcf;
 
+            if (Codes.Site.GetAuthUserRank(Request, User) != 1) // csak oktató vehet fel bármit
+            {
+                ViewBag.Created = false;
+                return View();
+            }
+
             try
             {
-                wcf = new ManagerClient();
-
-                wcf.AddNewUser(new UserModel { Name = model.User.Name, Email = model.User.Email, Neptun = model.User.Neptun.ToUpper(), Password = model.User.Password.ToUpper(), Rank = model.User.Rank });
+                using (wcf = new ManagerClient())
+                    wcf.AddNewUser(new UserModel { Name = model.User.Name, Email = model.User.Email, Neptun = model.User.Neptun.ToUpper(), Password = model.User.Password.ToUpper(), Rank = model.User.Rank });
 
                 ViewBag.Created = true;
 
@@ -97,9 +102,8 @@ namespace HWmanagementClient.Controllers
             try
             {
 
-                wcf = new ManagerClient();
-
-                wcf.AddNewSubject(new SubjectModel { name = model.Subject.name, neptun = model.Subject.neptun});
+                using (wcf = new ManagerClient())
+                    wcf.AddNewSubject(new SubjectModel { name = model.Subject.name, neptun = model.Subject.neptun});
 
                 ViewBag.Created = true;
 
@@ -113,9 +117,8 @@ namespace HWmanagementClient.Controllers
             try
             {
 
-                wcf = new ManagerClient();
-
-                wcf.AddCourse(model.Course.subjectid, model.Course.semester);
+                using (wcf = new ManagerClient())
+                    wcf.AddCourse(model.Course.subjectid, model.Course.semester);
 
                 ViewBag.Created = true;
             }
@@ -135,6 +138,9 @@ namespace HWmanagementClient.Controllers
         [HttpPost]
         public ActionResult GenerateDB()
         {
+            if (Codes.Site.GetAuthUserRank(Request, User) != 1) // csak oktató töltheti fel
+                return Json(false);
+
             bool ret = true;
             string[] array1 = { "Virág ", "Fehér-Varga ", "Szabó ","Ágoston ","Tóth ","Dobó ", "Kátai ", "Kiss ", "Kováts ","Csernus "};
             string[] array2 = { "Bogyó", "János", "Jácint", "Kázmér", "Tódor", "Piroska", "Eugénia", "Mirtill", "Noémi", "Katalin" };
