@@ -89,9 +89,11 @@ namespace HWmanagement.Tests
             Assert.Equal(new[] { "v2.zip:True", "v1.zip:False" }, files.Select(f => f.name + ":" + f.last));
 
             teacher.Grades(new TeacherHomeworks { newresult = new GradeModel { grade = 3, comment = "ok" } }, ids);
-            teacher.Grades(new TeacherHomeworks { newresult = new GradeModel { grade = 5, comment = "better" } }, ids);
+            Assert.True(teacher.ViewBag.Succeeded);
+            var again = SignedIn(new TeacherController(), "TEA1");
+            again.Grades(new TeacherHomeworks { newresult = new GradeModel { grade = 5, comment = "better" } }, ids);
 
-            Assert.Null(teacher.ViewBag.Succeeded);
+            Assert.True(again.ViewBag.Succeeded);
             Assert.Equal("{ a = 5, b = better }", ((JsonResult)teacher.GetGGrade(ids)).Data.ToString());
             Assert.Equal(1, manager.viewResult(hw.id, "STU1").id);
         }

@@ -7,7 +7,8 @@ namespace HWmanagementClient.Codes
         /// </summary>
         public static HWManager.UserModel GetLoggedinUser(HWManager.UserModel um, string neptun)
         {
-            um = new HWManager.ManagerClient().GetLoggedInUser(neptun);
+            using (var client = new HWManager.ManagerClient())
+                um = client.GetLoggedInUser(neptun);
             return um;
         }
     }

@@ -29,7 +29,7 @@ namespace HWmanagementClient.Controllers
             um.messages = S.getMessages(um.userData.Item2).ToList().Select(mm => MessageClientModel.fromWCF(mm)).ToList();
             foreach(var mess in um.messages)
             {
-                if (mess.from.ToUpper().Contains(um.userData.Item2.ToUpper()))
+                if (mess.from.ToUpper().Equals(um.userData.Item2.ToUpper()))
                 {
                     mess.to = $"{S.GetLoggedInUser(mess.to).Name} ({mess.to})";
                     mess.isinbox = false;
@@ -39,6 +39,7 @@ namespace HWmanagementClient.Controllers
                     mess.isinbox = true;
                 }
             }
+            S.Close();
 
             return um;
         }
@@ -51,10 +52,10 @@ namespace HWmanagementClient.Controllers
         [HttpPost]
         public ActionResult Index(Models.UserMessages model)
         {
-            string rec = model.messagemodel.to.Split(new char[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Last();
             HWManager.ManagerClient S = new HWManager.ManagerClient();
             try
             {
+                string rec = model.messagemodel.to.Split(new char[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Last();
                 S.sendMessage(
                     new HWManager.MessageModel
                     {

@@ -89,7 +89,7 @@ namespace HWmanagementClient.Controllers
                  catch
                  {
                      ViewBag.Succeeded = false;
-                     return View();
+                     return View(loadhomeworks());
                  }
             }
 
@@ -278,6 +278,7 @@ namespace HWmanagementClient.Controllers
                         userid = userid,
                         id = rm.id
                     });
+                    ViewBag.Succeeded = true;
                 }
                 catch
                 {
@@ -298,7 +299,7 @@ namespace HWmanagementClient.Controllers
                         homeworkid = hwid,
                         userid = userid
                     });
-
+                    ViewBag.Succeeded = true;
                 }
                 catch
                 {
