@@ -42,13 +42,13 @@ namespace HWmanagementDB
                     // The partial OnXxxChanging hook runs before the tracker is told, so an
                     // implementation that throws here leaves both the field and the tracked state
                     // untouched.
-                    OniDChanging(value);
+                    OnIDChanging(value);
                     ReportPropertyChanging("ID");
                     // For a non-nullable value type, SetValidValue just returns the value. The
                     // call keeps all setters on one pattern.
                     _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
-                    OniDChanged();
+                    OnIDChanged();
                 }
             }
         }
@@ -196,8 +196,8 @@ namespace HWmanagementDB
         /// Partial hooks with no body compile away entirely. An implementation in another part of
         /// this partial class gets called from the matching setter.
         /// </summary>
-        partial void OniDChanging(int value);
-        partial void OniDChanged();
+        partial void OnIDChanging(int value);
+        partial void OnIDChanged();
         partial void OnSUBJECTIDChanging(string value);
         partial void OnSUBJECTIDChanged();
         partial void OnSEMESTERChanging(string value);
@@ -232,11 +232,11 @@ namespace HWmanagementDB
                 // no key change.
                 if (_ID != value)
                 {
-                    OniDChanging(value);
+                    OnIDChanging(value);
                     ReportPropertyChanging("ID");
                     _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
-                    OniDChanged();
+                    OnIDChanged();
                 }
             }
         }
@@ -326,8 +326,8 @@ namespace HWmanagementDB
         }
 
         #region Методы частичного расширения
-        partial void OniDChanging(int value);
-        partial void OniDChanged();
+        partial void OnIDChanging(int value);
+        partial void OnIDChanged();
         partial void OnNAMEChanging(string value);
         partial void OnNAMEChanged();
         #endregion
@@ -358,11 +358,11 @@ namespace HWmanagementDB
             {
                 if (_ID != value)
                 {
-                    OniDChanging(value);
+                    OnIDChanging(value);
                     ReportPropertyChanging("ID");
                     _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
-                    OniDChanged();
+                    OnIDChanged();
                 }
             }
         }
@@ -498,8 +498,8 @@ namespace HWmanagementDB
         }
 
         #region Методы частичного расширения
-        partial void OniDChanging(int value);
-        partial void OniDChanged();
+        partial void OnIDChanging(int value);
+        partial void OnIDChanged();
         partial void OnCOURSEIDChanging(int value);
         partial void OnCOURSEIDChanged();
         #endregion
@@ -530,11 +530,11 @@ namespace HWmanagementDB
             {
                 if (_ID != value)
                 {
-                    OniDChanging(value);
+                    OnIDChanging(value);
                     ReportPropertyChanging("ID");
                     _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("ID");
-                    OniDChanged();
+                    OnIDChanged();
                 }
             }
         }
@@ -810,8 +810,8 @@ namespace HWmanagementDB
         }
 
         #region Методы частичного расширения
-        partial void OniDChanging(int value);
-        partial void OniDChanged();
+        partial void OnIDChanging(int value);
+        partial void OnIDChanged();
         partial void OnCOURSEIDChanging(int value);
         partial void OnCOURSEIDChanged();
         partial void OnUSERIDChanging(string value);

@@ -28,8 +28,7 @@ namespace HWmanagementDB
             // Only the first key member is used, so this assumes a single-column key; a composite
             // key would produce an incomplete EntityKey.
             var keyPropertyName = objectSet.EntitySet.ElementType.KeyMembers[0].ToString();
-            EntityKey key1 = new EntityKey(entitySetName, new[] { new EntityKeyMember(keyPropertyName, keyValue) });
-            return key1;
+            return new EntityKey(entitySetName, new[] { new EntityKeyMember(keyPropertyName, keyValue) });
         }
 
         public virtual IEnumerable<TEntity> Get(

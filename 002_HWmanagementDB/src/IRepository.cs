@@ -24,6 +24,6 @@ namespace HWmanagementDB
 
         GenericRepository<HOMEWORK> HomeworkRepository { get; }
 
-        GenericRepository< FILE> FileRepository { get; }
+        GenericRepository<FILE> FileRepository { get; }
     }
 }

@@ -28,7 +28,7 @@ namespace HWmanagementDB
         private GenericRepository<RESULT> resultrepository;
         private GenericRepository<HOMEWORKDONE> homeworkdonerepository;
         private GenericRepository<HOMEWORK> homeworkrepository;
-        private GenericRepository< FILE> filerepository;
+        private GenericRepository<FILE> filerepository;
 
         public GenericRepository<LOG> LogRepository
         {
@@ -131,12 +131,12 @@ namespace HWmanagementDB
             }
         }
 
-        public GenericRepository< FILE> FileRepository
+        public GenericRepository<FILE> FileRepository
         {
             get
             {
                 if (this.filerepository == null)
-                    this.filerepository = new GenericRepository< FILE>(hw);
+                    this.filerepository = new GenericRepository<FILE>(hw);
 
                 return filerepository;
             }
