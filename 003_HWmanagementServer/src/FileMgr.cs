@@ -11,8 +11,7 @@ namespace HWmanagementServer
             {
                 using (Repository rep = new Repository())
                 {
-                    String name = rep.FileRepository.GetByID(fileId).NAME;
-                    return name;
+                    return rep.FileRepository.GetByID(fileId).NAME;
                 }
             }
             catch

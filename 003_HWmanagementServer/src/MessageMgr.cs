@@ -17,7 +17,7 @@ namespace HWmanagementServer
                     int msgID;
                     try
                     {
-                        msgID = rep.MessageRepository.Get(null, q => q.OrderByDescending(m => m.ID), "").FirstOrDefault<MESSAGE>().ID + 1;
+                        msgID = rep.MessageRepository.Get(null, q => q.OrderByDescending(m => m.ID), "").FirstOrDefault().ID + 1;
                     }
                     catch (NullReferenceException)
                     {

@@ -17,7 +17,7 @@ namespace HWmanagementServer
             Uri baseaddress = new Uri("http://localhost:8732/Design_Time_Addresses/hazi");
             using (ServiceHost host = new ServiceHost(typeof(Manager), baseaddress))
             {
-                host.AddServiceEndpoint(typeof(HWmanagementServer.Manager), new WSHttpBinding(SecurityMode.None), "Manager");
+                host.AddServiceEndpoint(typeof(Manager), new WSHttpBinding(SecurityMode.None), "Manager");
                 System.ServiceModel.Description.ServiceMetadataBehavior metadataBehavior = new System.ServiceModel.Description.ServiceMetadataBehavior();
                 metadataBehavior.HttpGetEnabled = true;
                 host.Description.Behaviors.Add(metadataBehavior);

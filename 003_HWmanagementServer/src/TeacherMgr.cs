@@ -326,8 +326,7 @@ namespace HWmanagementServer
                     var enumeration = query.GetEnumerator();
                     enumeration.MoveNext();
 
-                    int retID = enumeration.Current.GROUP.ElementAt(0).ID;
-                    return retID;
+                    return enumeration.Current.GROUP.ElementAt(0).ID;
                 }
             }
             catch
