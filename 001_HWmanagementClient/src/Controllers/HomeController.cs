@@ -41,7 +41,7 @@ namespace HWmanagementClient.Controllers
             Tuple<string, string, string> data = Codes.Site.GetAuthUserData(Request, User);
 
 
-            m.Email = data.Item3; m.Neptun = data.Item2; m.Name = data.Item1; m.Rank = Codes.Site.GetAuthUserRank(Request, User); ;
+            m.Email = data.Item3; m.Neptun = data.Item2; m.Name = data.Item1; m.Rank = Codes.Site.GetAuthUserRank(Request, User);
 
 
             return View(m);
@@ -53,8 +53,6 @@ namespace HWmanagementClient.Controllers
         /// <returns></returns>
         public ActionResult About()
         {
-            UserModel m = new UserModel();
-
             ViewBag.Message = "Névjegy";
 
             return View();
@@ -142,8 +140,8 @@ namespace HWmanagementClient.Controllers
                 return Json(false);
 
             bool ret = true;
-            string[] array1 = { "Virág ", "Fehér-Varga ", "Szabó ","Ágoston ","Tóth ","Dobó ", "Kátai ", "Kiss ", "Kováts ","Csernus "};
-            string[] array2 = { "Bogyó", "János", "Jácint", "Kázmér", "Tódor", "Piroska", "Eugénia", "Mirtill", "Noémi", "Katalin" };
+            string[] familyNames = { "Virág ", "Fehér-Varga ", "Szabó ","Ágoston ","Tóth ","Dobó ", "Kátai ", "Kiss ", "Kováts ","Csernus "};
+            string[] givenNames = { "Bogyó", "János", "Jácint", "Kázmér", "Tódor", "Piroska", "Eugénia", "Mirtill", "Noémi", "Katalin" };
 
             ManagerClient wcf = new ManagerClient();
 
@@ -160,7 +158,7 @@ namespace HWmanagementClient.Controllers
                         new UserModel
                         {
                             Neptun = "STU"+ k,
-                            Name = string.Format("{0}{1}",array1[rnd.Next(10)], array2[rnd.Next(10)]),
+                            Name = string.Format("{0}{1}",familyNames[rnd.Next(10)], givenNames[rnd.Next(10)]),
                             Email = "hallg"+i+"@teszt.example",
                             Rank = 2,
                             Password = "fcb2566fe42e2666c8af3e2de8fdb3cd87a7c9ae".ToUpper()}
@@ -175,7 +173,7 @@ namespace HWmanagementClient.Controllers
                         new UserModel
                         {
                             Neptun = "TEA" + k,
-                            Name = string.Format("{0}{1} {2}", array1[rnd.Next(10)], array2[rnd.Next(10)], array2[rnd.Next(10)]),
+                            Name = string.Format("{0}{1} {2}", familyNames[rnd.Next(10)], givenNames[rnd.Next(10)], givenNames[rnd.Next(10)]),
                             Email = "okt" + i + "@teszt.example",
                             Rank = 1,
                             Password = "ea24cb362c0b633da9e199fb159bc67b7ea7971f".ToUpper()

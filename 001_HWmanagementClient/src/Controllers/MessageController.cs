@@ -12,7 +12,7 @@ namespace HWmanagementClient.Controllers
         {
             try
             {
-                ViewBag.Rank = (Codes.Site.GetAuthUserRank(Request, User));
+                ViewBag.Rank = Codes.Site.GetAuthUserRank(Request, User);
             }catch
             {
                 ViewBag.Rank = -1;
@@ -88,8 +88,8 @@ namespace HWmanagementClient.Controllers
         public ActionResult AutoComplete()
         {
             HWManager.ManagerClient S= new HWManager.ManagerClient();
-            var asd = S.getAllUser().Select(um => $"{um.Name} ({um.Neptun})");
-            return Json(asd);
+            var users = S.getAllUser().Select(um => $"{um.Name} ({um.Neptun})");
+            return Json(users);
         }
 
         [HttpPost]

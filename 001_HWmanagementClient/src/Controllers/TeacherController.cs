@@ -315,12 +315,12 @@ namespace HWmanagementClient.Controllers
         {
             string userid = data["userid"];
             int hwid = int.Parse(data["hwid"]);
-            var model = new ManagerClient();
+            var client = new ManagerClient();
             var m = new TeacherHomeworks();
             try
             {
-                var last = model.getFiles(hwid, userid, true).Last();
-                m.files = model.getFiles(hwid,userid,false).Select(fm => FileClientModel.fromWCFmodel(fm,last)).ToList();
+                var last = client.getFiles(hwid, userid, true).Last();
+                m.files = client.getFiles(hwid,userid,false).Select(fm => FileClientModel.fromWCFmodel(fm,last)).ToList();
             }
             catch
             {
@@ -333,9 +333,9 @@ namespace HWmanagementClient.Controllers
         public ActionResult DelFromGroup(FormCollection data)
         {
             bool ret = true;
-            string toAdd = data["user"];
+            string toRemove = data["user"];
             int gid = int.Parse(data["gid"]);
-            string neptun = toAdd.Split(new char[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Last();
+            string neptun = toRemove.Split(new char[] { '(', ')' }, StringSplitOptions.RemoveEmptyEntries).Last();
             var c = new ManagerClient();
             try
             {
@@ -353,11 +353,11 @@ namespace HWmanagementClient.Controllers
         {
             string userid = data["userid"];
             int hwid = int.Parse(data["hwid"]);
-            var model = new ManagerClient();
+            var client = new ManagerClient();
             ResultModel rm = new ResultModel();
             try
             {
-                rm = model.viewResult(hwid, userid);
+                rm = client.viewResult(hwid, userid);
             }
             catch {
                 rm.comment = "";
