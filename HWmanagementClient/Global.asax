@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="HWmanagementClient.MvcApplication" Language="C#" %>
